@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class d_master_att : MonoBehaviour
+{
+    public Text t_att; 
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+
+    private bool between(int x, int a, int b){
+        if(x <= b && x > a){
+            return true;
+        }else{
+            return false;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class privacyPolicy : MonoBehaviour
+{
+    public void open(){
+        Application.OpenURL("https://privacy-policy.example/home"); 
+    }
+}
