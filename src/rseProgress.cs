@@ -33,9 +33,6 @@ public class rseProgress : MonoBehaviour
         maxResearchV = double.Parse(globVar.Instance.rchDisplay[globVar.Instance.rchViewingIndex, 1]);
         maxResearch = double.Parse(globVar.Instance.rchDisplay[globVar.Instance.rchIndex, 1]);
         rchName.text = globVar.Instance.rchDisplay[globVar.Instance.rchViewingIndex,0];
-        if (currResearch > maxResearchV){
-            globVar.Instance.rchDisplay[globVar.Instance.rchViewingIndex,2] = "true";
-        }
         if (globVar.Instance.rchDisplay[globVar.Instance.rchViewingIndex,2] != "true"){
             progressBar.fillAmount = (float)(currResearch / maxResearchV);
             progressBar.GetComponent<Image>().color = new Color32(135,255,7,190);
@@ -54,6 +51,9 @@ public class rseProgress : MonoBehaviour
             if (globVar.Instance.rchIndex <= 4){
                 globVar.Instance.rchIndex += 1;
             }
+        }
+        if (currResearch > maxResearchV){
+            globVar.Instance.rchDisplay[globVar.Instance.rchViewingIndex,2] = "true";
         }
     }
 
