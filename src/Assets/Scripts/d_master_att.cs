@@ -13,6 +13,7 @@ public class d_master_att : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        t_att.text = globVar.Instance.dNum(globVar.Instance.t_attack);
     }
 
     private bool between(int x, int a, int b){
