@@ -446,6 +446,11 @@ public class globVar : MonoBehaviour
         sUnlockedAtt[7] = false;
         sUnlockedAtt[8] = false;
         sUnlockedAtt[9] = false;
+
+        // the first three items start unlocked
+        unlockedItems[0] = true;
+        unlockedItems[1] = true;
+        unlockedItems[2] = true;
     }
 
     void OnEnable()
