@@ -700,7 +700,6 @@ public class globVar : MonoBehaviour
 
     public void resetter() //resets all data back to default
     {
-        gameObject.GetComponent<shipments>().generateShipments();
         Debug.Log("RESET");
         credits = 0;
         TotalCredits = 0;
@@ -1061,6 +1060,7 @@ public class globVar : MonoBehaviour
         unlockedItems[1] = true;
         unlockedItems[2] = true;
 
+        gameObject.GetComponent<shipments>().generateShipments();
         Save();
     }
 }
