@@ -24,8 +24,8 @@ while (!Engine.quit && (line = Console.ReadLine()) != null)
         case "key":
             if (Enum.TryParse(argument, out KeyCode key)) Engine.PressKey(key); else Console.WriteLine("no key " + argument);
             break;
-        case "wait":
-            frames = Math.Max(1, (int)Math.Round(double.Parse(argument, CultureInfo.InvariantCulture) / MainScene.step));
+        case "wait" when double.TryParse(argument, CultureInfo.InvariantCulture, out double seconds):
+            frames = Math.Max(1, (int)Math.Round(seconds / MainScene.step));
             break;
         case "quit":
             Application.Quit();
