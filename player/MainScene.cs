@@ -11,8 +11,6 @@ public static class MainScene
 {
     public const float step = 0.1f; // the game time of one frame
 
-    static GameObject canvas;
-
     static GameObject Make(string name, GameObject parent, bool active = true)
     {
         var obj = new GameObject(name);
@@ -45,7 +43,7 @@ public static class MainScene
     public static void Load()
     {
         Engine.Reset();
-        canvas = new GameObject("canvas");
+        var canvas = new GameObject("canvas");
 
         // the manager: globVar first, so that its Start sets globVar.Instance before the scripts that read it start
         var manager = Make("manager", null);
