@@ -88,9 +88,9 @@ public class JobTests : Play
 
         Assert.Equal(6, glob.t_attack);
         Assert.Equal("2", glob.attDisplay[1, 3]);
-        Assert.Equal("2300", glob.attDisplay[1, 2]);
+        Assert.Equal("2645", glob.attDisplay[1, 2]);
         Assert.Equal("Daemon", Shown("shipName"));
-        Assert.Equal(1000000 - 4000, glob.credits, 6);
+        Assert.Equal(1000000 - 4300, glob.credits, 6);
 
         Click("ship2");
         Assert.Equal("LOCKED", Shown("shipName"));

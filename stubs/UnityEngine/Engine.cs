@@ -47,7 +47,6 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public static float Pow(float f, float p) => (float)Math.Pow(f, p);
         public static float PingPong(float t, float length) => length - Math.Abs(t % (length * 2) - length);
     }
 

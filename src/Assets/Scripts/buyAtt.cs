@@ -23,7 +23,7 @@ public class buyAtt : MonoBehaviour
         globVar.Instance.t_attack += attack_local;
         globVar.Instance.attDisplay[globVar.Instance.attIdx, 3] = (units_local + 1) + "";
         Debug.Log(globVar.Instance.attDisplay[globVar.Instance.attIdx, 3]);
-        cost = price_local * Mathf.Pow(multiplier, units_local);
+        cost = price_local * multiplier;
         globVar.Instance.attDisplay[globVar.Instance.attIdx, 2] = Math.Round(cost) + "";
     }
 }
