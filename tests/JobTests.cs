@@ -182,6 +182,10 @@ public class JobTests : Play
         Key(KeyCode.L);
         Assert.Equal(100, glob.credits);
 
+        // the last planet under attack, two of the last ship and the sixth research done
+        glob.planetDisplay[9, 2] = "500";
+        glob.attDisplay[9, 3] = "2";
+        glob.rchDisplay[5, 2] = "true";
         Click("settings");
         Click("quit");
         Assert.True(Engine.quit);
@@ -189,6 +193,9 @@ public class JobTests : Play
         StartGame();
         Assert.Equal(100, glob.credits);
         Assert.Equal(1, glob.TotalCredits);
+        Assert.Equal("500", glob.planetDisplay[9, 2]);
+        Assert.Equal("2", glob.attDisplay[9, 3]);
+        Assert.Equal("true", glob.rchDisplay[5, 2]);
     }
 
     [Fact]

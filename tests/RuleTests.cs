@@ -1,6 +1,10 @@
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+
+#pragma warning disable SYSLIB0011 // globVar's save file is BinaryFormatter's
 
 // the rules that the jobs rest on
 public class RuleTests : Play
@@ -44,5 +48,30 @@ public class RuleTests : Play
         glob.planetDisplay[1, 1] = "Liberated";
         Engine.Frame(MainScene.step);
         Assert.Equal((Color)new Color32(102, 204, 255, 255), Find<Image>("planet1").color);
+    }
+
+    [Fact]
+    public void A_save_that_holds_nine_planets_and_ships_still_loads_whole()
+    {
+        glob.planetDisplay[8, 2] = "500";
+        glob.rchDisplay[0, 2] = "true";
+        Key(KeyCode.S);
+        string path = Application.persistentDataPath + "/playerInfo.dat";
+        var formatter = new BinaryFormatter();
+        object data;
+        using (var file = File.OpenRead(path)) data = formatter.Deserialize(file);
+        foreach (var name in new[] { "psw", "pcw", "apw", "auw" })
+        {
+            var field = data.GetType().GetField(name);
+            field.SetValue(data, ((string[])field.GetValue(data))[..9]);
+        }
+        using (var file = File.Create(path)) formatter.Serialize(file, data);
+        glob.planetDisplay[8, 2] = "300000000";
+        glob.rchDisplay[0, 2] = "false";
+
+        Key(KeyCode.L);
+
+        Assert.Equal("500", glob.planetDisplay[8, 2]);
+        Assert.Equal("true", glob.rchDisplay[0, 2]);
     }
 }

@@ -496,7 +496,7 @@ public class globVar : MonoBehaviour
             data.iuw[i] = itemDisplay[i,2];
         }
 
-        for (int i = 0; i < 9; i++)
+        for (int i = 0; i < 10; i++)
         {
             data.psw[i] = planetDisplay[i,1];
             data.pcw[i] = planetDisplay[i,2];
@@ -504,7 +504,7 @@ public class globVar : MonoBehaviour
             data.auw[i] = attDisplay[i,3];
         }
 
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < 6; i++)
         {
             data.rsw[i] = rchDisplay[i,2];
         }
@@ -571,7 +571,7 @@ public class globVar : MonoBehaviour
             }
 
         
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < data.psw.Length; i++) // a save from before holds 9 planets and ships
             {
                 planetDisplay[i, 1] = data.psw[i];
                 planetDisplay[i, 2] = data.pcw[i];
@@ -579,7 +579,7 @@ public class globVar : MonoBehaviour
                 attDisplay[i, 3] = data.auw[i];
             }
 
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < 6; i++)
             {
                 rchDisplay[i, 2] = data.rsw[i];
             }

@@ -20,10 +20,10 @@ internal class PlayerData
     public string[] ibw = new string[21];
     public string[] iuw = new string[21];
     public string[] rsw = new string[6];
-    public string[] psw = new string[9];
-    public string[] pcw = new string[9];
-    public string[] apw = new string[9];
-    public string[] auw = new string[9];
+    public string[] psw = new string[10];
+    public string[] pcw = new string[10];
+    public string[] apw = new string[10];
+    public string[] auw = new string[10];
     public int bShipmentIdx;
     public double funds;
     public int bMaxIdx;
