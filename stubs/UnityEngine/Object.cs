@@ -81,6 +81,8 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) => Engine.timers.Add(new Engine.Timer { target = this, method = methodName, due = Engine.now + time });
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.timers.Add(new Engine.Timer { target = this, method = methodName, due = Engine.now + time, rate = repeatRate });
+
+        public bool IsInvoking(string methodName) => Engine.timers.Any(t => t.target == this && t.method == methodName);
     }
 
     // the host's side of the player loop: the start runs it one frame at a time

@@ -630,7 +630,10 @@ public class globVar : MonoBehaviour
             resetter();
         }
 
-        Save();
+        if (!IsInvoking("Load")) // once a scene has loaded, its Load reads the save first
+        {
+            Save();
+        }
     }
 
     // auto save when quit
