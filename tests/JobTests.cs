@@ -201,12 +201,14 @@ public class JobTests : Play
     [Fact]
     public void Key_R_resets_to_a_new_games_values()
     {
+        var researchCosts = Enumerable.Range(0, 6).Select(i => glob.rchDisplay[i, 1]).ToArray();
         Cheat(3);
         Click("ships");
         Buy("ship1", "buyShip", 4);
 
         Key(KeyCode.R);
 
+        Assert.Equal(researchCosts, Enumerable.Range(0, 6).Select(i => glob.rchDisplay[i, 1]));
         Assert.Equal(0, glob.credits);
         Assert.Equal(0, glob.TotalCredits);
         Assert.Equal(0, glob.t_attack);

@@ -862,19 +862,19 @@ public class globVar : MonoBehaviour
         rchDisplay[0, 1] = "10000";
 
         rchDisplay[1, 0] = "Plasma Generator";
-        rchDisplay[1, 1] = "1000000";
+        rchDisplay[1, 1] = "312000";
 
         rchDisplay[2, 0] = "Fission Core";
-        rchDisplay[2, 1] = "10000000";
+        rchDisplay[2, 1] = "4230000";
 
         rchDisplay[3, 0] = "Fusion Core";
-        rchDisplay[3, 1] = "1000000000";
+        rchDisplay[3, 1] = "80000000";
 
         rchDisplay[4, 0] = "Neutrino Drivers";
-        rchDisplay[4, 1] = "100000000000";
+        rchDisplay[4, 1] = "8000000000";
 
         rchDisplay[5, 0] = "Photonic Cells";
-        rchDisplay[5, 1] = "10000000000000";
+        rchDisplay[5, 1] = "214800000000";
 
         rchDisplay[0, 2] = "false";
         rchDisplay[1, 2] = "false";
