@@ -460,7 +460,7 @@ public class globVar : MonoBehaviour
 
   
 
-    void OnSceneLoaded(Scene main, LoadSceneMode Single)
+    void OnSceneLoaded(Scene scene, LoadSceneMode mode)
     {
         Invoke("Load", .1f);
     }
