@@ -44,18 +44,18 @@ public class dPlanet : MonoBehaviour
     }
 
     void setIndicatorCol(){
-        string t_status = globVar.Instance.planetDisplay[globVar.Instance.planetViewingIndex, 1];
-        byte val = (byte)(float.Parse(globVar.Instance.planetDisplay[globVar.Instance.planetViewingIndex, 2])
+        string status = globVar.Instance.planetDisplay[globVar.Instance.planetViewingIndex, 1];
+        byte red = (byte)(float.Parse(globVar.Instance.planetDisplay[globVar.Instance.planetViewingIndex, 2])
             /float.Parse(globVar.Instance.planetDisplay[globVar.Instance.planetViewingIndex, 3])*255);
 
-        byte val2 = (byte)(float.Parse(globVar.Instance.planetDisplay[globVar.Instance.planetViewingIndex, 2])
+        byte alpha = (byte)(float.Parse(globVar.Instance.planetDisplay[globVar.Instance.planetViewingIndex, 2])
             /float.Parse(globVar.Instance.planetDisplay[globVar.Instance.planetViewingIndex, 3])*100+155);
-        if(t_status == "Home Base"){
+        if(status == "Home Base"){
             indicator[globVar.Instance.planetViewingIndex].color = new Color32(255, 204, 0, 255);
-        }if(t_status == "Friendly" || t_status == "Liberated"){
+        }if(status == "Friendly" || status == "Liberated"){
             indicator[globVar.Instance.planetViewingIndex].color = new Color32(102, 204, 255, 255);
-        }if(t_status == "Hostile"){
-            indicator[globVar.Instance.planetViewingIndex].color = new Color32(val, 0, 0, val2);
+        }if(status == "Hostile"){
+            indicator[globVar.Instance.planetViewingIndex].color = new Color32(red, 0, 0, alpha);
         }
     }
 }
