@@ -63,10 +63,9 @@ public class rseProgress : MonoBehaviour
 
     public bool wait(float seconds) {
         float counter = 0f;
-        float waitTime = seconds;
  
         counter += Time.deltaTime;
-        if (counter > waitTime)
+        if (counter > seconds)
         {
             return true;
         }

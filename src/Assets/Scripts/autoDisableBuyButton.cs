@@ -14,10 +14,9 @@ public class autoDisableBuyButton : MonoBehaviour
 
     void Update()
     {
-        string t_px = globVar.Instance.itemDisplay[globVar.Instance.itemIndex, 1];
-        float t_p = float.Parse(t_px);
+        float cost = float.Parse(globVar.Instance.itemDisplay[globVar.Instance.itemIndex, 1]);
 
-        if (t_p > globVar.Instance.credits | t_p == 0 | !globVar.Instance.unlockedItems[globVar.Instance.itemIndex])
+        if (cost > globVar.Instance.credits | cost == 0 | !globVar.Instance.unlockedItems[globVar.Instance.itemIndex])
         {
             button.interactable = false;
             text.color = new Color32(100, 30, 30, 255);

@@ -26,19 +26,16 @@ public class combat_control : MonoBehaviour
     }
 
     void imperator(){
-        int d_atk = globVar.Instance.t_attack;
         int planetHealth = Int32.Parse(globVar.Instance.planetDisplay[globVar.Instance.planetIndex,2]);
-        planetHealth -= d_atk;
+        planetHealth -= globVar.Instance.t_attack;
         globVar.Instance.planetDisplay[globVar.Instance.planetIndex, 2] = planetHealth + "";
     }
 
     public void bombard(){
         float planetHealth = float.Parse(globVar.Instance.planetDisplay[globVar.Instance.planetIndex,2]);
         planetHealth *= 0.85f - (UnityEngine.Random.value * 0.3f);
-        int nhp = (int)planetHealth;
-        globVar.Instance.planetDisplay[globVar.Instance.planetIndex, 2] = nhp + "";
+        globVar.Instance.planetDisplay[globVar.Instance.planetIndex, 2] = (int)planetHealth + "";
         globVar.Instance.numBombs -= 1;
-        return;
     }
 
     void planetConquered(){

@@ -23,7 +23,6 @@ public class selectItem : MonoBehaviour
     }
 
     public void itemSelected(){
-        int itemIdx = this.gameObject.GetComponent<itemIndex>().itemIndexNum;
-        globVar.Instance.itemIndex = itemIdx;
+        globVar.Instance.itemIndex = this.gameObject.GetComponent<itemIndex>().itemIndexNum;
     }
 }
