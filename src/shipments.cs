@@ -151,11 +151,11 @@ public class shipments : MonoBehaviour
     }
 
     void showC_shipment(){
-        c_progressBar.fillAmount = (float)(globVar.Instance.t_attack - globVar.Instance.ccAp) / (float)globVar.Instance.cgAp;
-        c_progressBar_ext.fillAmount = (float)(globVar.Instance.t_attack - globVar.Instance.ccAp) / (float)globVar.Instance.cgAp;
+        c_progressBar.fillAmount = (float)(globVar.Instance.t_attack - globVar.Instance.ccAp) / globVar.Instance.cgAp;
+        c_progressBar_ext.fillAmount = (float)(globVar.Instance.t_attack - globVar.Instance.ccAp) / globVar.Instance.cgAp;
         c_item.text = "Get " + globVar.Instance.dNum(globVar.Instance.cgAp) + "AP.";
         c_reward.text = globVar.Instance.cReward + " x bombardments";
-        c_progressDiv.text = (int)((float)(globVar.Instance.t_attack - globVar.Instance.ccAp) / (float)globVar.Instance.cgAp * 100) + "%";
+        c_progressDiv.text = (int)((float)(globVar.Instance.t_attack - globVar.Instance.ccAp) / globVar.Instance.cgAp * 100) + "%";
     }
 
     void generateNewRShipment(){

@@ -80,7 +80,7 @@ public class combat_control : MonoBehaviour
     void displayCqPlanet(int creditBonus, int bombBonus){
         displayPanel.SetActive(true); 
         tunlock.text = str_unlocked;
-        tcpt.text = "" + globVar.Instance.planetDisplay[globVar.Instance.planetIndex, 4];
+        tcpt.text = globVar.Instance.planetDisplay[globVar.Instance.planetIndex, 4];
         tct.text = "" + creditBonus;
         tbmb.text = "" + bombBonus;
         tplanetName.text = globVar.Instance.planetDisplay[globVar.Instance.planetIndex, 0];

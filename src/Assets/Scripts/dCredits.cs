@@ -13,6 +13,6 @@ public class dCredits : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        tOut.text = globVar.Instance.dNum(System.Math.Round(globVar.Instance.credits)) + "";
+        tOut.text = globVar.Instance.dNum(System.Math.Round(globVar.Instance.credits));
     }
 }

@@ -15,6 +15,6 @@ public class dRateCredits : MonoBehaviour
     void Update()
     {
         dc.text = globVar.Instance.dNum(globVar.Instance.autoIncrRate) + " /sec";
-        ct.text = globVar.Instance.dNum(Math.Round(globVar.Instance.credits)) + "";
+        ct.text = globVar.Instance.dNum(Math.Round(globVar.Instance.credits));
     }
 }
